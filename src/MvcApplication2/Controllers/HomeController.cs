@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using Google.GData.Client;
+using Google.Contacts;
+using Google.GData.Contacts;
+using System.Data.SqlClient;
+using MvcApplication2.Models;
+ 
+
+namespace MvcApplication2.Controllers
+{
+    class socialProfilesync
+    {
+        public List<socialProfile> socialprofile;
+        public socialProfilesync(List<socialProfile> mobilenum)
+        {
+            socialprofile = mobilenum;
+        }
+    }
+    class relativenamesync
+    {
+        public List<relativeName> relativenames;
+        public relativenamesync(List<relativeName> mobilenum)
+        {
+            relativenames = mobilenum;
+        }
+    }
+    class urlsync
+    {
+        public List<url> url;
+        public urlsync(List<url> mobilenum)
+        {
+            url = mobilenum;
+        }
+    }
+    class emailsync
+    {
+        public List<email> emails;
+        public emailsync(List<email> mobilenum)
+        {
+            emails = mobilenum;
+        }
+    }
+
+
+
+
+    public class HomeController : BaseController
+    {
+
+        private @base c = new @base();
+        Database1Entities2 db = new Database1Entities2();
+        List<userCTag> lt1;
+       
+        contactandtags ct;
+
+        public ActionResult Index()
+        {
+            List<contact> con = new List<contact>();
+           
+            ct = new contactandtags(null, null, con);
+       
+            return (View(ct));
+        }
+        public ActionResult gettags()
+        {
+
+             List<contact> con = (cx.contacts.ToList());
+             return (PartialView("_Layout", con));
+        }
+        public ActionResult Contacts()
+        {
+            return View();
+        }
+
+	}
+}
