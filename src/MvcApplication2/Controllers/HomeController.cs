@@ -44,6 +44,70 @@ namespace MvcApplication2.Controllers
             emails = mobilenum;
         }
     }
+    class getdbb
+    {
+        public List<contact> contacts;
+        public getdbb(List<contact> contacts)
+        {
+            this.contacts = contacts;
+        }
+    }
+    class userctagsync
+    {
+        public List<userCTag> userctags;
+        public userctagsync(List<userCTag> userctags)
+        {
+            this.userctags = userctags;
+        }
+    }
+    class userftagsync
+    {
+        public List<userFTag> userftags;
+        public userftagsync(List<userFTag> userftags)
+        {
+            this.userftags = userftags;
+        }
+    }
+    class contactctagsync
+    {
+        public List<contactCTag> contactctags;
+        public contactctagsync(List<contactCTag> contactctags)
+        {
+            this.contactctags = contactctags;
+        }
+    }
+    class ftagdetailssync
+    {
+        public List<fTagDetail> ftagdetails;
+        public ftagdetailssync(List<fTagDetail> ftagdetails)
+        {
+            this.ftagdetails = ftagdetails;
+        }
+    }
+    class mobilenumsync
+    {
+        public List<mobileNo> mobilenums;
+        public mobilenumsync(List<mobileNo> mobilenums)
+        {
+            this.mobilenums = mobilenums;
+        }
+    }
+    class addressessync
+    {
+        public List<address> addresses;
+        public addressessync(List<address> addresses)
+        {
+            this.addresses = addresses;
+        }
+    }
+    class datessync
+    {
+        public List<date> dates;
+        public datessync(List<date> dates)
+        {
+            this.dates = dates;
+        }
+    }
 
 
 
