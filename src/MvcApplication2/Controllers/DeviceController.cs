@@ -125,7 +125,7 @@ namespace MvcApplication2.Controllers
                 }
 
 
-                    return Json(v, JsonRequestBehavior.AllowGet);
+                    return Json(log, JsonRequestBehavior.AllowGet);
             }
             return Json(false, JsonRequestBehavior.AllowGet);
         }
@@ -425,7 +425,7 @@ namespace MvcApplication2.Controllers
                 e1 = (from x in dbnew.emails where x.uid == log.Id select x).ToList();
                 if (e1.Count > 0)
                 {
-                    return Json(e1, JsonRequestBehavior.AllowGet);
+                    return Json(new emailsync(e1), JsonRequestBehavior.AllowGet);
                 }
                 return Json(false, JsonRequestBehavior.AllowGet);
             }
