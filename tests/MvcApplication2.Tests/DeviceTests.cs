@@ -27,7 +27,9 @@ namespace MvcApplication2.Tests
             Site.SignUp(Site.NewName());
             int id = Site.SignUp(name);
 
-            Assert.Equal(name, Site.GetJson("Device/getdblogin?i=" + id).GetProperty("userName").GetString());
+            var login = Site.GetJson("Device/getdblogin?i=" + id);
+            Assert.Equal(name, login.GetProperty("userName").GetString());
+            Assert.Equal(JsonValueKind.Null, login.GetProperty("password").ValueKind);
             Assert.Equal("false", Site.Get("Device/getdblogin?i=2147483647"));
         }
 

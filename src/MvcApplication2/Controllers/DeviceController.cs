@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Security.Cryptography;
 using System.Web.Http;
 using System.Web.Mvc;
 using Google.GData.Client;
@@ -124,6 +125,7 @@ namespace MvcApplication2.Controllers
 
                 }
 
+                log.password = null;
 
                     return Json(log, JsonRequestBehavior.AllowGet);
             }
@@ -692,6 +694,10 @@ namespace MvcApplication2.Controllers
         public string signup([FromBody]login a)
         {
             a.isActive = 1;
+            byte[] salt = new byte[16];
+            new RNGCryptoServiceProvider().GetBytes(salt);
+            if (a.password != null)
+                a.password = Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(new Rfc2898DeriveBytes(a.password, salt, 10000, HashAlgorithmName.SHA256).GetBytes(32));
            
             a.Id = dbnew.logins.Any() ? (dbnew.logins.Max(x => x.Id) + 1) : 1;
             dbnew.logins.Add(a);
