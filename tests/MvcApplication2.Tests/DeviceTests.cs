@@ -143,6 +143,7 @@ namespace MvcApplication2.Tests
         public void PostwholedbEchoesWhatItIsSent()
         {
             Assert.Equal("whole db", Site.Post("Device/postwholedb", new { a = "whole db" }));
+            Assert.Equal("{\"x\":1}", Site.Post("Device/postwholedb", new { a = "{\"x\":1}" }));
         }
     }
 }

@@ -1218,7 +1218,7 @@ namespace MvcApplication2.Controllers
 
         public string postwholedb([FromBody] string a)
         {
-            String.Format(a);
+            String.Format("{0}", a);
             return a;
 
         }
