@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.Http;
 using System.Text.Json;
 using Xunit;
 
@@ -53,6 +54,12 @@ namespace MvcApplication2.Tests
             Assert.Equal(new[] { "Al", "Amy" }, Values(Site.GetJson("Device/getdbcontactsync?i=" + ann).GetProperty("contacts"), "firstName").OrderBy(x => x));
             Assert.Equal(new[] { "Bea" }, Values(Site.GetJson("Device/getdbcontact?i=" + bob), "firstName"));
             Assert.Equal("false", Site.Get("Device/getdbcontact?i=999999"));
+
+            // A list that fails to save leaves the old one; an empty list empties it.
+            Assert.Throws<HttpRequestException>(() => Site.Post("Device/postcontactslist?i=" + ann, new[] { new { Id = 5, uid = ann }, new { Id = 5, uid = ann } }));
+            Assert.Equal(new[] { "Al", "Amy" }, Values(Site.GetJson("Device/getdbcontact?i=" + ann), "firstName").OrderBy(x => x));
+            Assert.Equal("evlevik", Site.Post("Device/postcontactslist?i=" + ann, new object[0]));
+            Assert.Equal("false", Site.Get("Device/getdbcontact?i=" + ann));
         }
 
         [Fact]

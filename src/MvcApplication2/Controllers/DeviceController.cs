@@ -722,6 +722,7 @@ namespace MvcApplication2.Controllers
         public string postcontactslist(string i, [FromBody] List<contact> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.contacts where x.uid == id select x).ToList();
             foreach (var item in user)
             {
@@ -729,11 +730,12 @@ namespace MvcApplication2.Controllers
             }
             dbnew.SaveChanges();
             
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<contact>())
             {
                 dbnew.contacts.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -742,17 +744,19 @@ namespace MvcApplication2.Controllers
         public string postuserctaglist(string i, [FromBody] List<userCTag> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.userCTags where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.userCTags.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<userCTag>())
             {
                 dbnew.userCTags.Add(item);
             }
              dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -762,17 +766,19 @@ namespace MvcApplication2.Controllers
         {
 
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.userFTags where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.userFTags.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<userFTag>())
             {
                 dbnew.userFTags.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -802,17 +808,19 @@ namespace MvcApplication2.Controllers
 
 
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.contactCTags where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.contactCTags.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<contactCTag>())
             {
                 dbnew.contactCTags.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -829,17 +837,19 @@ namespace MvcApplication2.Controllers
         {
 
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.fTagDetails where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.fTagDetails.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<fTagDetail>())
             {
                 dbnew.fTagDetails.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -858,17 +868,19 @@ namespace MvcApplication2.Controllers
         {
 
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.mobileNoes where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.mobileNoes.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<mobileNo>())
             {
                 dbnew.mobileNoes.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -877,17 +889,19 @@ namespace MvcApplication2.Controllers
         {
 
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.mobileNoLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.mobileNoLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<mobileNoLabel>())
             {
                 dbnew.mobileNoLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -913,17 +927,19 @@ namespace MvcApplication2.Controllers
         public string postaddresslist(string i,[FromBody] List<address> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.addresses where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.addresses.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<address>())
             {
                 dbnew.addresses.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -931,17 +947,19 @@ namespace MvcApplication2.Controllers
         public string postaddresslabellist(string i, [FromBody] List<addressLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.addressLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.addressLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<addressLabel>())
             {
                 dbnew.addressLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -964,17 +982,19 @@ namespace MvcApplication2.Controllers
         public string postdateslist(string i, [FromBody] List<date> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.dates where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.dates.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<date>())
             {
                 dbnew.dates.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -982,17 +1002,19 @@ namespace MvcApplication2.Controllers
         public string postdateslabelist(string i, [FromBody] List<dateLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.dateLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.dateLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<dateLabel>())
             {
                 dbnew.dateLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1015,17 +1037,19 @@ namespace MvcApplication2.Controllers
         public string postemaillist(string i, [FromBody] List<email> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.emails where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.emails.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<email>())
             {
                 dbnew.emails.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1033,17 +1057,19 @@ namespace MvcApplication2.Controllers
         public string postemaillabellist(string i,[FromBody] List<emailLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.emailLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.emailLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<emailLabel>())
             {
                 dbnew.emailLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1066,17 +1092,19 @@ namespace MvcApplication2.Controllers
         public string postrelativenamelist(string i, [FromBody] List<relativeName> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.relativeNames where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.relativeNames.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<relativeName>())
             {
                 dbnew.relativeNames.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1084,17 +1112,19 @@ namespace MvcApplication2.Controllers
         public string postrelativenamelabellist(string i, [FromBody] List<relativeNameLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.relativeNameLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.relativeNameLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<relativeNameLabel>())
             {
                 dbnew.relativeNameLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1117,17 +1147,19 @@ namespace MvcApplication2.Controllers
         public string posturllist(string i, [FromBody] List<url> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.urls where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.urls.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<url>())
             {
                 dbnew.urls.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1135,17 +1167,19 @@ namespace MvcApplication2.Controllers
         public string posturllabellist(string i, [FromBody] List<urlLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.urlLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.urlLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<urlLabel>())
             {
                 dbnew.urlLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1168,17 +1202,19 @@ namespace MvcApplication2.Controllers
         public string postsocialprofilelist(string i, [FromBody] List<socialProfile> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.socialProfiles where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.socialProfiles.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<socialProfile>())
             {
                 dbnew.socialProfiles.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
@@ -1186,17 +1222,19 @@ namespace MvcApplication2.Controllers
         public string postsocialprofilelabellist(string i, [FromBody] List<socialProfileLabel> cl)
         {
             int id = int.Parse(i);
+            using var tx = dbnew.Database.BeginTransaction();
             var user = (from x in dbnew.socialProfileLabels where x.uid == id select x).ToList();
             foreach (var item in user)
             {
                 dbnew.socialProfileLabels.Remove(item);
             }
             dbnew.SaveChanges();
-            foreach (var item in cl)
+            foreach (var item in cl ?? new List<socialProfileLabel>())
             {
                 dbnew.socialProfileLabels.Add(item);
             }
             dbnew.SaveChanges();
+            tx.Commit();
             string result = String.Format("evlevik", 0);
             return result;
 
