@@ -15,33 +15,33 @@ namespace MvcApplication2.Controllers
     class socialProfilesync
     {
         public List<socialProfile> socialprofile;
-        public socialProfilesync(List<socialProfile> mobilenum)
+        public socialProfilesync(List<socialProfile> socialprofile)
         {
-            socialprofile = mobilenum;
+            this.socialprofile = socialprofile;
         }
     }
     class relativenamesync
     {
         public List<relativeName> relativenames;
-        public relativenamesync(List<relativeName> mobilenum)
+        public relativenamesync(List<relativeName> relativenames)
         {
-            relativenames = mobilenum;
+            this.relativenames = relativenames;
         }
     }
     class urlsync
     {
         public List<url> url;
-        public urlsync(List<url> mobilenum)
+        public urlsync(List<url> url)
         {
-            url = mobilenum;
+            this.url = url;
         }
     }
     class emailsync
     {
         public List<email> emails;
-        public emailsync(List<email> mobilenum)
+        public emailsync(List<email> emails)
         {
-            emails = mobilenum;
+            this.emails = emails;
         }
     }
     class getdbb
