@@ -76,7 +76,7 @@ namespace MvcApplication2.Controllers
                       contactlist.Add(v);
                   
                   }
-                  getdbb w = new getdbb(contactlist);
+                  contactsync w = new contactsync(contactlist);
                    return Json(w, JsonRequestBehavior.AllowGet);
             }
             return Json(false, JsonRequestBehavior.AllowGet);

@@ -44,10 +44,10 @@ namespace MvcApplication2.Controllers
             this.emails = emails;
         }
     }
-    class getdbb
+    class contactsync
     {
         public List<contact> contacts;
-        public getdbb(List<contact> contacts)
+        public contactsync(List<contact> contacts)
         {
             this.contacts = contacts;
         }
