@@ -91,39 +91,6 @@ namespace MvcApplication2.Controllers
             if (user.Count > 0)
             {
                 login log = user.First();
-                var el = from x in dbnew.contacts where x.uid == log.Id select x;
-                login v = new login();
-                v.Id = 1;
-                v.userName = "a";
-                v.password = "asd";
-                v.email = "user@mail.example";
-                v.dob = "10/07/2014";
-                v.firstName = "Evlevik";
-                v.lastName = "Evlevik";
-                v.isActive = 1;
-                List<contact> contactlist = new List<contact>();
-                foreach (var i1 in el)
-                {
-                    contact v1 = new contact();
-                    v1.Id = i1.Id;
-                    v1.uid = i1.uid;
-                    v1.firstName = i1.firstName;
-                    v1.middleName = i1.middleName;
-                    v1.lastName = i1.lastName;
-                    v1.dob = i1.dob;
-                    v1.note = i1.note;
-                    v1.phoneticFirstName = i1.phoneticFirstName;
-                    v1.phoneticMiddleName = i1.phoneticMiddleName;
-                    v1.phoneticLastName = i1.phoneticLastName;
-                    v1.prefix = i1.prefix;
-                    v1.suffix = i1.suffix;
-                    v1.nickName = i1.nickName;
-                    v1.jobTitle = i1.jobTitle;
-                    v1.company = i1.company;
-                    v1.department = i1.department;
-                    contactlist.Add(v1);
-
-                }
 
                 log.password = null;
 
