@@ -1223,7 +1223,6 @@ namespace MvcApplication2.Controllers
 
         public string postwholedb([FromBody] string a)
         {
-            String.Format("{0}", a);
             return a;
 
         }
