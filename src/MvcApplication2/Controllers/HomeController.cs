@@ -117,7 +117,6 @@ namespace MvcApplication2.Controllers
 
         private @base c = new @base();
         Database1Entities2 db = new Database1Entities2();
-        List<userCTag> lt1;
        
         contactandtags ct;
 
